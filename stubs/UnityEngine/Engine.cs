@@ -94,7 +94,8 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// OnCollisionEnter on the scripts of both, each told of the other, unless Physics ignores the pair.
+		/// OnCollisionEnter on the scripts of both, each told of the other, unless a collider is off or
+		/// Physics ignores the pair.
 		/// </summary>
 		public static void Collide(GameObject a, GameObject b, float speed)
 		{
@@ -119,7 +120,7 @@ namespace UnityEngine
 
 		static bool Meet(GameObject a, GameObject b)
 		{
-			return !Physics.GetIgnoreCollision(a.collider, b.collider) && !Physics.GetIgnoreLayerCollision(a.layer, b.layer);
+			return a.collider.enabled && b.collider.enabled && !Physics.GetIgnoreCollision(a.collider, b.collider) && !Physics.GetIgnoreLayerCollision(a.layer, b.layer);
 		}
 
 		static void SendAll(GameObject go, string message, object arg)
