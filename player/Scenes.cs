@@ -78,7 +78,12 @@ public static class Scenes
 			}
 			if (!names[i].Contains("hand"))
 			{
-				limb.AddComponent<ConfigurableJoint>();
+				ConfigurableJoint joint = limb.AddComponent<ConfigurableJoint>();
+				if (names[i].Contains("uarm"))
+				{
+					// The upper arms swing 45 degrees about Y and Z.
+					joint.angularYLimit = joint.angularZLimit = new SoftJointLimit { limit = 45 };
+				}
 			}
 		}
 		GameObject coll = Make("coll", 0, -1.3f, 0, hips.transform);

@@ -700,6 +700,7 @@ public class brain : MonoBehaviour
 				Touch touch11 = Input.GetTouch(0);
 				if (touch11.phase == TouchPhase.Began && tt == 1)
 				{
+					Physics.IgnoreLayerCollision(8, 14, false);
 					con.angx = -11f;
 					did = 0;
 					coll.gameObject.GetComponent<geth>().resize();
@@ -780,10 +781,9 @@ public class brain : MonoBehaviour
 		if (s == 1)
 		{
 			t++;
-			// eulerAngles.x reads in 0..360. Pitch is held between 1° and 6°, yaw is taken from
-			// con.yrot and roll is zeroed. A slight backward tilt reads as, for example, 358 and
-			// is snapped to 6, not 1.
-			if (base.gameObject.transform.rotation.eulerAngles.x < 1f)
+			// eulerAngles.x reads in 0..360, so a reading above 180 is a backward tilt. Pitch is held
+			// between 1° and 6°, yaw is taken from con.yrot and roll is zeroed.
+			if (base.gameObject.transform.rotation.eulerAngles.x < 1f || base.gameObject.transform.rotation.eulerAngles.x > 180f)
 			{
 				base.gameObject.transform.rotation = Quaternion.Euler(1f, con.yrot, 0f);
 			}

@@ -355,10 +355,8 @@ public class controller : MonoBehaviour {
         spinex.lowAngularXLimit = sll;
         spinex.angularYLimit = syy;
 
-        // urayy and ulayy were read from angularZLimit in Start but are written back to
-        // angularYLimit, so the Z limit stays at its original value.
-        ruarmx.angularYLimit = urayy;
-        luarmx.angularYLimit = ulayy;
+        ruarmx.angularZLimit = urayy;
+        luarmx.angularZLimit = ulayy;
 
     }
     /// <summary>

@@ -119,13 +119,9 @@ public class geth : MonoBehaviour
 					else if(leftorright==1)
 					{
 						zz=floorpos.z+(floorscale.z/2);
-						// This side sets the flags directly: it skips grabass, so bee is not
-						// checked and the collider is not shrunk.
 						if(hips.gameObject.transform.position.z>zz-1&&s==0&&fuck==0)
 						{
-							hips.gameObject.GetComponent<brain>().seth(hy);
-							fuck=1;
-							s=1;
+							grabass();
 						}
 					}
 				}

@@ -76,6 +76,24 @@ public class JobTests
 	}
 
 	[Fact]
+	public void BackwardTiltWhileRunningIsHeldAtOneDegree()
+	{
+		Start("key E down", "frames 1", "set hips eulerAngles -2 0 0", "frames 1");
+		Assert.Equal(1f, Hips.eulerAngles.x, 3);
+	}
+
+	[Fact]
+	public void UpperArmsTakeTheirSecondLimitBackOnZ()
+	{
+		Start();
+		foreach (string arm in new[] { "ruarm", "luarm" })
+		{
+			Assert.Equal(0f, Get<ConfigurableJoint>(arm).angularZLimit.limit);
+			Assert.Equal(45f, Get<ConfigurableJoint>(arm).angularYLimit.limit);
+		}
+	}
+
+	[Fact]
 	public void JumpLiftsInTheJumpPoseAndExtendsOnRelease()
 	{
 		Start("frames 20", "key W down", "frames 1");
@@ -150,6 +168,13 @@ public class JobTests
 	}
 
 	[Fact]
+	public void TouchResetLetsBodiesAndGlassCollideAgain()
+	{
+		Start("key E down", "frames 1", "exit coll ground", "key E up", "frames 1", "key R down", "frames 1", "key R up", "touch r Began", "frames 1");
+		Assert.False(Physics.GetIgnoreLayerCollision(8, 14));
+	}
+
+	[Fact]
 	public void MenuButtonLoadsTheMenu()
 	{
 		Start("touch m Began", "frames 1");
@@ -174,6 +199,19 @@ public class JobTests
 		Assert.Equal(0, Geth.fuck);
 		Start("key W down", "frames 1", "set hips position 0 -1 -10.5", "hit rhand ground 5", "frames 1");
 		Near(new Vector3(0, -1, -10.6f), Hips.position);
+	}
+
+	[Fact]
+	public void AfterARightTurnALedgeIsGrabbedOnlyWithAJump()
+	{
+		Start("key RightArrow down", "frames 1", "set hips position 0 -1 50.5", "enter coll ground", "frames 1");
+		Assert.Equal(0, Geth.fuck);
+		Near(new Vector3(0, -1, 50.5f), Hips.position);
+		Run("key W down", "frames 1", "set hips position 0 -1 50.5", "enter coll ground");
+		Assert.Equal(0.1f, Get<BoxCollider>("coll").size.y);
+		Assert.Equal(0, Brain.gotup);
+		Run("frames 1");
+		Near(new Vector3(0, -1, 50.6f), Hips.position);
 	}
 
 	[Fact]
