@@ -96,15 +96,17 @@ public static class Scenes
 		geth.hand2 = GameObject.Find("rhand");
 		foreach (string name in new[] { "lhand", "rhand" })
 		{
-			handnerve nerve = GameObject.Find(name).AddComponent<handnerve>();
+			GameObject hand = GameObject.Find(name);
+			handnerve nerve = hand.AddComponent<handnerve>();
 			nerve.hips = hips;
 			nerve.coll = coll;
-			GameObject.Find(name).AddComponent<grabr>().hips = hips;
+			hand.AddComponent<grabr>().hips = hips;
 		}
 		foreach (string name in new[] { "footl", "footr", "head" })
 		{
-			GameObject.Find(name).AddComponent<AudioSource>();
-			GameObject.Find(name).AddComponent<feetnerve>().hips = hips;
+			GameObject nerve = GameObject.Find(name);
+			nerve.AddComponent<AudioSource>();
+			nerve.AddComponent<feetnerve>().hips = hips;
 		}
 		GameObject spine = GameObject.Find("spine");
 		spine.AddComponent<AudioSource>();

@@ -92,14 +92,7 @@ namespace UnityEngine
 
 		public T GetComponent<T>() where T : Component
 		{
-			foreach (Component c in components)
-			{
-				if (c is T)
-				{
-					return (T)c;
-				}
-			}
-			return null;
+			return components.OfType<T>().FirstOrDefault();
 		}
 
 		public T[] GetComponents<T>() where T : Component
@@ -145,13 +138,7 @@ namespace UnityEngine
 
 		static void Collect<T>(Transform t, List<T> found) where T : Component
 		{
-			foreach (Component c in t.gameObject.components)
-			{
-				if (c is T)
-				{
-					found.Add((T)c);
-				}
-			}
+			found.AddRange(t.gameObject.GetComponents<T>());
 			foreach (Transform child in t.children)
 			{
 				Collect(child, found);
