@@ -162,6 +162,10 @@ public static class Player
 
 	static string Text(object value)
 	{
+		if (value is Material m)
+		{
+			return m.name + " " + m.color;
+		}
 		return value == null ? "null" : Convert.ToString(value, CultureInfo.InvariantCulture);
 	}
 }

@@ -118,9 +118,17 @@ namespace UnityEngine
 			}
 		}
 
+		/// <summary>
+		/// Whether the contact is delivered; if not, a line naming both says so.
+		/// </summary>
 		static bool Meet(GameObject a, GameObject b)
 		{
-			return a.collider.enabled && b.collider.enabled && !Physics.GetIgnoreCollision(a.collider, b.collider) && !Physics.GetIgnoreLayerCollision(a.layer, b.layer);
+			bool meet = a.collider.enabled && b.collider.enabled && !Physics.GetIgnoreCollision(a.collider, b.collider) && !Physics.GetIgnoreLayerCollision(a.layer, b.layer);
+			if (!meet)
+			{
+				Out.WriteLine(a.name + " and " + b.name + ": no contact");
+			}
+			return meet;
 		}
 
 		static void SendAll(GameObject go, string message, object arg)
