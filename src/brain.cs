@@ -483,7 +483,7 @@ public class brain : MonoBehaviour
 							}
 						}
 					}
-					else if (pressed == 1)
+					else if (pressed == 1 && !Array.Exists(Input.touches, held => e.guiTexture.HitTest(held.position)))
 					{
 						pressed = 0;
 						if (pp == 1)

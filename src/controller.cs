@@ -419,11 +419,12 @@ public class controller : MonoBehaviour {
         }
     }
     /// <summary>
-    /// Each call appends, so calling it twice doubles the list and graber will then restore only
-    /// the first saved pose.
+    /// Each call replaces the pose that graber restores.
     /// </summary>
     public void setpos()
     {
+        childpos.Clear();
+        childrot.Clear();
         Rigidbody[] childrenBodies = GetComponentsInChildren<Rigidbody>();
 
         foreach (Rigidbody childBody in childrenBodies)
@@ -440,6 +441,8 @@ public class controller : MonoBehaviour {
     }
     public void setstand()
     {
+        standpos.Clear();
+        standrot.Clear();
         Rigidbody[] childrenBodies = GetComponentsInChildren<Rigidbody>();
 
         foreach (Rigidbody childBody in childrenBodies)

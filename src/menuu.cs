@@ -23,7 +23,7 @@ public class menuu : MonoBehaviour
 		rcolor = Color.yellow;
 		rcolor.a = 0.1f;
 		e.guiTexture.color = ecolor;
-		w.guiTexture.color = ecolor;
+		w.guiTexture.color = wcolor;
 	}
 
 	void Update ()

@@ -88,6 +88,8 @@ public class RuleTests
 	{
 		Start("touch e Began", "frames 1");
 		Assert.Equal(9f, Get<Rigidbody>("hips").velocity.z);
+		Run("touch e Stationary", "touch f Began", "frames 1", "set hips eulerAngles 20 0 0", "frames 1");
+		Assert.Equal(6f, Hips.eulerAngles.x, 3);
 		Run("exit coll ground", "touch e Ended", "frames 1", "touch l Began", "frames 1");
 		Assert.Equal(-30f, Con.lulc);
 		Assert.True(Physics.GetIgnoreLayerCollision(8, 14));

@@ -11,7 +11,7 @@ namespace UnityEngine
 
 	public enum TouchPhase
 	{
-		Began, Ended
+		Began, Stationary, Ended
 	}
 
 	public struct Touch
