@@ -175,9 +175,9 @@ public class brain : MonoBehaviour
 					con.stander();
 					// Past geth's z mark the body is lifted to 1.25 above the stored height;
 					// before it the controller is freed instead.
-					if (base.gameObject.transform.position.z > coll.gameObject.GetComponent<geth>().zzz)
+					if (gameObject.transform.position.z > coll.gameObject.GetComponent<geth>().zzz)
 					{
-						base.gameObject.transform.position = new Vector3(base.gameObject.transform.position.x, coll.gameObject.GetComponent<geth>().height + 1.25f, base.gameObject.transform.position.z);
+						gameObject.transform.position = new Vector3(gameObject.transform.position.x, coll.gameObject.GetComponent<geth>().height + 1.25f, gameObject.transform.position.z);
 					}
 					else
 					{
@@ -413,9 +413,9 @@ public class brain : MonoBehaviour
 				con.stander();
 				// A turn snaps the body to 1.25 above the stored height when it is at or above it;
 				// below it the position is left alone.
-				if (base.gameObject.transform.position.y >= coll.gameObject.GetComponent<geth>().height)
+				if (gameObject.transform.position.y >= coll.gameObject.GetComponent<geth>().height)
 				{
-					base.gameObject.transform.position = new Vector3(base.gameObject.transform.position.x, coll.gameObject.GetComponent<geth>().height + 1.25f, base.gameObject.transform.position.z);
+					gameObject.transform.position = new Vector3(gameObject.transform.position.x, coll.gameObject.GetComponent<geth>().height + 1.25f, gameObject.transform.position.z);
 				}
 			}
 			if (Input.GetKeyDown(KeyCode.LeftArrow))
@@ -423,9 +423,9 @@ public class brain : MonoBehaviour
 				left();
 				con.nfree();
 				con.stander();
-				if (base.gameObject.transform.position.y >= coll.gameObject.GetComponent<geth>().height)
+				if (gameObject.transform.position.y >= coll.gameObject.GetComponent<geth>().height)
 				{
-					base.gameObject.transform.position = new Vector3(base.gameObject.transform.position.x, coll.gameObject.GetComponent<geth>().height + 1.25f, base.gameObject.transform.position.z);
+					gameObject.transform.position = new Vector3(gameObject.transform.position.x, coll.gameObject.GetComponent<geth>().height + 1.25f, gameObject.transform.position.z);
 				}
 			}
 		}
@@ -760,9 +760,9 @@ public class brain : MonoBehaviour
 		}
 		// Unity's bool conversion is false for a destroyed object, so Destroy is not called again
 		// on later frames.
-		if (loading >= 250 && (bool)backer)
+		if (loading >= 250 && backer)
 		{
-			UnityEngine.Object.Destroy(backer.gameObject);
+			Destroy(backer.gameObject);
 		}
 	}
 
@@ -783,25 +783,25 @@ public class brain : MonoBehaviour
 			t++;
 			// eulerAngles.x reads in 0..360, so a reading above 180 is a backward tilt. Pitch is held
 			// between 1° and 6°, yaw is taken from con.yrot and roll is zeroed.
-			if (base.gameObject.transform.rotation.eulerAngles.x < 1f || base.gameObject.transform.rotation.eulerAngles.x > 180f)
+			if (gameObject.transform.rotation.eulerAngles.x < 1f || gameObject.transform.rotation.eulerAngles.x > 180f)
 			{
-				base.gameObject.transform.rotation = Quaternion.Euler(1f, con.yrot, 0f);
+				gameObject.transform.rotation = Quaternion.Euler(1f, con.yrot, 0f);
 			}
-			else if (base.gameObject.transform.rotation.eulerAngles.x > 6f)
+			else if (gameObject.transform.rotation.eulerAngles.x > 6f)
 			{
-				base.gameObject.transform.rotation = Quaternion.Euler(6f, con.yrot, 0f);
+				gameObject.transform.rotation = Quaternion.Euler(6f, con.yrot, 0f);
 			}
 			// This class only ever sets gotup to 1. While it is 0, the body is placed once at hite
 			// + 1.12. Otherwise, when on the ground at or above the stored height, it is pinned at
 			// height + 1.12.
 			if (gotup == 0)
 			{
-				base.gameObject.transform.position = new Vector3(base.gameObject.transform.position.x, hite + 1.12f, base.gameObject.transform.position.z);
+				gameObject.transform.position = new Vector3(gameObject.transform.position.x, hite + 1.12f, gameObject.transform.position.z);
 				gotup = 1;
 			}
-			else if (base.gameObject.transform.position.y >= coll.gameObject.GetComponent<geth>().height && onground == 1)
+			else if (gameObject.transform.position.y >= coll.gameObject.GetComponent<geth>().height && onground == 1)
 			{
-				base.gameObject.transform.position = new Vector3(base.gameObject.transform.position.x, coll.gameObject.GetComponent<geth>().height + 1.12f, base.gameObject.transform.position.z);
+				gameObject.transform.position = new Vector3(gameObject.transform.position.x, coll.gameObject.GetComponent<geth>().height + 1.12f, gameObject.transform.position.z);
 			}
 			// Run cycle: bhssetup and bhs alternate, each held until t passes b (13), which is 14
 			// fixed steps. The two ifs are sequential, so on the step p turns 1, bhs is applied
@@ -809,7 +809,7 @@ public class brain : MonoBehaviour
 			if (p == 0)
 			{
 				bhssetup();
-				if ((float)t > b)
+				if (t > b)
 				{
 					p = 1;
 					t = 0;
@@ -818,7 +818,7 @@ public class brain : MonoBehaviour
 			if (p == 1)
 			{
 				bhs();
-				if ((float)t > b)
+				if (t > b)
 				{
 					p = 0;
 					t = 0;
@@ -850,7 +850,7 @@ public class brain : MonoBehaviour
 	/// </summary>
 	private void right()
 	{
-		base.gameObject.transform.rotation = Quaternion.Euler(0f, 180f, 0f);
+		gameObject.transform.rotation = Quaternion.Euler(0f, 180f, 0f);
 		con.addvz = -9f;
 		con.angx = 9f;
 		con.yrot = 180f;
@@ -860,7 +860,7 @@ public class brain : MonoBehaviour
 
 	private void left()
 	{
-		base.gameObject.transform.rotation = Quaternion.Euler(0f, 0f, 0f);
+		gameObject.transform.rotation = Quaternion.Euler(0f, 0f, 0f);
 		con.addvz = 9f;
 		con.angx = -11f;
 		con.yrot = 0f;
@@ -893,7 +893,7 @@ public class brain : MonoBehaviour
 	{
 		con.footl.gameObject.GetComponent<BoxCollider>().size = new Vector3(1f, 3f, 2f);
 		con.footr.gameObject.GetComponent<BoxCollider>().size = new Vector3(1f, 3f, 2f);
-		base.gameObject.rigidbody.mass = 4f;
+		gameObject.rigidbody.mass = 4f;
 		con.head.rigidbody.mass = 0.5f;
 		con.luarm.gameObject.rigidbody.mass = 1f;
 		con.ruarm.gameObject.rigidbody.mass = 1f;
@@ -907,7 +907,7 @@ public class brain : MonoBehaviour
 	{
 		con.footl.gameObject.GetComponent<BoxCollider>().size = new Vector3(1f, 3f, 1f);
 		con.footr.gameObject.GetComponent<BoxCollider>().size = new Vector3(1f, 3f, 1f);
-		base.gameObject.rigidbody.mass = 3f;
+		gameObject.rigidbody.mass = 3f;
 		con.head.rigidbody.mass = 0.8f;
 		con.luarm.gameObject.rigidbody.mass = 0.5f;
 		con.ruarm.gameObject.rigidbody.mass = 0.5f;
@@ -926,8 +926,8 @@ public class brain : MonoBehaviour
 	public void setter()
 	{
 		d = 0;
-		base.gameObject.transform.position = new Vector3(base.gameObject.transform.position.x, yy, base.gameObject.transform.position.z);
-		base.gameObject.transform.rotation = Quaternion.Euler(0f, con.yrot, 0f);
+		gameObject.transform.position = new Vector3(gameObject.transform.position.x, yy, gameObject.transform.position.z);
+		gameObject.transform.rotation = Quaternion.Euler(0f, con.yrot, 0f);
 	}
 
 	/// <summary>
@@ -936,8 +936,8 @@ public class brain : MonoBehaviour
 	public void petter()
 	{
 		d = 0;
-		base.gameObject.transform.position = new Vector3(base.gameObject.transform.position.x, yy, base.gameObject.transform.position.z);
-		base.gameObject.transform.rotation = Quaternion.Euler(0f, con.yrot, 0f);
+		gameObject.transform.position = new Vector3(gameObject.transform.position.x, yy, gameObject.transform.position.z);
+		gameObject.transform.rotation = Quaternion.Euler(0f, con.yrot, 0f);
 		con.addv();
 		s = 1;
 	}
@@ -953,7 +953,7 @@ public class brain : MonoBehaviour
 	/// </summary>
 	private void pose()
 	{
-		base.gameObject.rigidbody.isKinematic = true;
+		gameObject.rigidbody.isKinematic = true;
 		extendgrab();
 	}
 
@@ -967,7 +967,7 @@ public class brain : MonoBehaviour
 
 	private void pose2()
 	{
-		base.gameObject.rigidbody.isKinematic = true;
+		gameObject.rigidbody.isKinematic = true;
 		stand();
 	}
 
@@ -1038,8 +1038,8 @@ public class brain : MonoBehaviour
 	/// </summary>
 	private void release()
 	{
-		UnityEngine.Object.Destroy(rhj);
-		UnityEngine.Object.Destroy(lhj);
+		Destroy(rhj);
+		Destroy(lhj);
 		pp = 0;
 		barname = string.Empty;
 	}
