@@ -154,7 +154,6 @@ public class brain : MonoBehaviour
 
 	private void Update()
 	{
-		int i = 0;
 		// Auto-stand waits 20 Update frames once loading is done, E was released without W or R
 		// held (bstand 0) and the figure is on the ground. It counts frames, so it depends on
 		// frame rate: at 60 fps that is about a third of a second.
@@ -433,15 +432,13 @@ public class brain : MonoBehaviour
 		// blocks.
 		if (Input.touchCount > 0)
 		{
-			int touchCount = Input.touchCount;
-			while (i < touchCount)
+			for (int i = 0; i < Input.touchCount; i++)
 			{
 				if (inputenable == 0)
 				{
 					if (e.guiTexture.HitTest(Input.touches[i].position))
 					{
-						Touch touch = Input.GetTouch(i);
-						if (touch.phase == TouchPhase.Began)
+						if (Input.GetTouch(i).phase == TouchPhase.Began)
 						{
 							pressed = 1;
 							coll.gameObject.GetComponent<geth>().bee = 0;
@@ -504,8 +501,7 @@ public class brain : MonoBehaviour
 					}
 					if (e.guiTexture.HitTest(Input.touches[i].position))
 					{
-						Touch touch2 = Input.GetTouch(i);
-						if (touch2.phase == TouchPhase.Ended && pressed == 1)
+						if (Input.GetTouch(i).phase == TouchPhase.Ended && pressed == 1)
 						{
 							pressed = 0;
 							if (pp == 1)
@@ -527,8 +523,7 @@ public class brain : MonoBehaviour
 					}
 					if (l.guiTexture.HitTest(Input.touches[i].position))
 					{
-						Touch touch3 = Input.GetTouch(i);
-						if (touch3.phase == TouchPhase.Began)
+						if (Input.GetTouch(i).phase == TouchPhase.Began)
 						{
 							wp = 1;
 							timef = 0;
@@ -571,8 +566,7 @@ public class brain : MonoBehaviour
 					}
 					if (l.guiTexture.HitTest(Input.touches[i].position))
 					{
-						Touch touch4 = Input.GetTouch(i);
-						if (touch4.phase == TouchPhase.Ended)
+						if (Input.GetTouch(i).phase == TouchPhase.Ended)
 						{
 							con.angx = -11f;
 							wp = 0;
@@ -590,8 +584,7 @@ public class brain : MonoBehaviour
 					}
 					if (w.guiTexture.HitTest(Input.touches[i].position))
 					{
-						Touch touch5 = Input.GetTouch(i);
-						if (touch5.phase == TouchPhase.Began)
+						if (Input.GetTouch(i).phase == TouchPhase.Began)
 						{
 							wp = 1;
 							coll.gameObject.GetComponent<geth>().bee = 1;
@@ -629,8 +622,7 @@ public class brain : MonoBehaviour
 					}
 					if (w.guiTexture.HitTest(Input.touches[i].position))
 					{
-						Touch touch6 = Input.GetTouch(i);
-						if (touch6.phase == TouchPhase.Ended)
+						if (Input.GetTouch(i).phase == TouchPhase.Ended)
 						{
 							wp = 0;
 							if (isstanding == 1)
@@ -646,8 +638,7 @@ public class brain : MonoBehaviour
 					}
 					if (q.guiTexture.HitTest(Input.touches[i].position))
 					{
-						Touch touch7 = Input.GetTouch(i);
-						if (touch7.phase == TouchPhase.Began)
+						if (Input.GetTouch(i).phase == TouchPhase.Began)
 						{
 							Physics.IgnoreLayerCollision(8, 14, false);
 							bstand = 1;
@@ -659,8 +650,7 @@ public class brain : MonoBehaviour
 					}
 					if (q.guiTexture.HitTest(Input.touches[i].position))
 					{
-						Touch touch8 = Input.GetTouch(i);
-						if (touch8.phase == TouchPhase.Ended)
+						if (Input.GetTouch(i).phase == TouchPhase.Ended)
 						{
 							if (isstanding == 1)
 							{
@@ -677,8 +667,7 @@ public class brain : MonoBehaviour
 				// f sits outside the inputenable check, so it works during loading too.
 				if (f.guiTexture.HitTest(Input.touches[i].position))
 				{
-					Touch touch9 = Input.GetTouch(i);
-					if (touch9.phase == TouchPhase.Began)
+					if (Input.GetTouch(i).phase == TouchPhase.Began)
 					{
 						coll.gameObject.GetComponent<geth>().getsex();
 						f.guiTexture.color = wcolor;
@@ -686,19 +675,16 @@ public class brain : MonoBehaviour
 				}
 				if (f.guiTexture.HitTest(Input.touches[i].position))
 				{
-					Touch touch10 = Input.GetTouch(i);
-					if (touch10.phase == TouchPhase.Ended)
+					if (Input.GetTouch(i).phase == TouchPhase.Ended)
 					{
 						f.guiTexture.color = ecolor;
 					}
 				}
-				i++;
 			}
 			// Reset and menu read only the first touch; a second finger on them does nothing.
 			if (r.guiTexture.HitTest(Input.touches[0].position))
 			{
-				Touch touch11 = Input.GetTouch(0);
-				if (touch11.phase == TouchPhase.Began && tt == 1)
+				if (Input.GetTouch(0).phase == TouchPhase.Began && tt == 1)
 				{
 					Physics.IgnoreLayerCollision(8, 14, false);
 					con.angx = -11f;
@@ -717,8 +703,7 @@ public class brain : MonoBehaviour
 			}
 			if (m.guiTexture.HitTest(Input.touches[0].position))
 			{
-				Touch touch12 = Input.GetTouch(0);
-				if (touch12.phase == TouchPhase.Began)
+				if (Input.GetTouch(0).phase == TouchPhase.Began)
 				{
 					// Loads the scene at build index 0.
 					Application.LoadLevel(0);

@@ -32,16 +32,14 @@ public class menuu : MonoBehaviour
 			// Every touch is tested against both buttons.
 			for(int i = 0; i < Input.touchCount; i++){
 				if(e.guiTexture.HitTest(Input.touches[i].position)){
-					Touch touch = Input.GetTouch(i);
 					// Only the first frame of a touch loads a level, so holding a finger does not
 					// reload it.
-					if (touch.phase == TouchPhase.Began) {
+					if (Input.GetTouch(i).phase == TouchPhase.Began) {
 						Application.LoadLevel(1);
 					}
 				}
 				if(w.guiTexture.HitTest(Input.touches[i].position)){
-					Touch touch = Input.GetTouch(i);
-					if (touch.phase == TouchPhase.Began) {
+					if (Input.GetTouch(i).phase == TouchPhase.Began) {
 						Application.LoadLevel(2);
 					}
 				}
