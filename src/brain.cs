@@ -390,7 +390,7 @@ public class brain : MonoBehaviour
 			{
 				bstand = 1;
 				Physics.IgnoreLayerCollision(8, 14, false);
-				fuck();
+				tuck();
 				timef = 0;
 				timerrr = 0;
 			}
@@ -644,7 +644,7 @@ public class brain : MonoBehaviour
 							bstand = 1;
 							timef = 0;
 							timerrr = 0;
-							fuck();
+							tuck();
 							q.guiTexture.color = wcolor;
 						}
 					}
@@ -669,7 +669,7 @@ public class brain : MonoBehaviour
 				{
 					if (Input.GetTouch(i).phase == TouchPhase.Began)
 					{
-						coll.gameObject.GetComponent<geth>().getsex();
+						coll.gameObject.GetComponent<geth>().climb();
 						f.guiTexture.color = wcolor;
 					}
 				}
@@ -865,7 +865,7 @@ public class brain : MonoBehaviour
 	/// <summary>
 	/// Resets geth and applies a pending seth height, if any.
 	/// </summary>
-	public void shitt()
+	public void resetandset()
 	{
 		coll.gameObject.GetComponent<geth>().resett();
 		if (d == 1)
@@ -918,7 +918,7 @@ public class brain : MonoBehaviour
 	/// <summary>
 	/// Same as setter, then starts the run cycle.
 	/// </summary>
-	public void petter()
+	public void setandrun()
 	{
 		d = 0;
 		gameObject.transform.position = new Vector3(gameObject.transform.position.x, yy, gameObject.transform.position.z);
@@ -1678,7 +1678,7 @@ public class brain : MonoBehaviour
 		con.implement();
 	}
 
-	private void fuck()
+	private void tuck()
 	{
 		con.urlegx = -15f;
 		con.ullegx = -15f;

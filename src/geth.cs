@@ -58,12 +58,12 @@ public class geth : MonoBehaviour
 			s=0;
 			getup();
 			hips.gameObject.GetComponent<brain>().inputenable=0;
-			hips.gameObject.GetComponent<brain>().shitt();
+			hips.gameObject.GetComponent<brain>().resetandset();
 			hand1.gameObject.GetComponent<handnerve>().done=0;
 			hand2.gameObject.GetComponent<handnerve>().done=0;
 		}
 	}
-	public void getsex()
+	public void climb()
 	{
 		if(fuck==1)
 		{
@@ -71,7 +71,7 @@ public class geth : MonoBehaviour
 			getup();
 			bee=0;
 			hips.gameObject.GetComponent<brain>().inputenable=0;
-			hips.gameObject.GetComponent<brain>().shitt();
+			hips.gameObject.GetComponent<brain>().resetandset();
 			hand1.gameObject.GetComponent<handnerve>().done=0;
 			hand2.gameObject.GetComponent<handnerve>().done=0;
 		}
@@ -113,7 +113,7 @@ public class geth : MonoBehaviour
 						zz=floorpos.z-(floorscale.z/2);
 						if(hips.gameObject.transform.position.z<zz+1&&s==0&&fuck==0)
 						{
-							grabass();
+							grabledge();
 						}
 					}
 					else if(leftorright==1)
@@ -121,7 +121,7 @@ public class geth : MonoBehaviour
 						zz=floorpos.z+(floorscale.z/2);
 						if(hips.gameObject.transform.position.z>zz-1&&s==0&&fuck==0)
 						{
-							grabass();
+							grabledge();
 						}
 					}
 				}
@@ -141,7 +141,7 @@ public class geth : MonoBehaviour
 			hips.gameObject.GetComponent<brain>().ongroundd(0);
 		}
 	}
-	public void grabass()
+	public void grabledge()
 	{
 		if(bee==1)
 		{
@@ -180,7 +180,7 @@ public class geth : MonoBehaviour
 	{
 		hips.gameObject.GetComponent<brain>().ongroundd(0);
 		hips.gameObject.GetComponent<controller>().free();
-				hips.gameObject.GetComponent<brain>().petter();
+				hips.gameObject.GetComponent<brain>().setandrun();
 				resett();
 	}
 

@@ -49,7 +49,7 @@ public class handnerve : MonoBehaviour {
                         {
                             coll.gameObject.GetComponent<geth>().height = height;
                             coll.gameObject.GetComponent<geth>().zz = zz;
-                            coll.gameObject.GetComponent<geth>().grabass();
+                            coll.gameObject.GetComponent<geth>().grabledge();
                             done = 1;
                         }
                    }
